@@ -1,0 +1,55 @@
+/*
+ * Reads one query parameter's value from a URL string.
+ */
+using System;
+using System.Net;
+namespace Ralnetro.util
+{
+    public class HttpClientHelper
+    {
+
+        static WebClient client = new WebClient();
+
+        public static string getParamFromUrl(string url, string param)
+        {
+            url = url == null ? null : Uri.UnescapeDataString(url);
+
+            string val = "";
+            if (string.IsNullOrEmpty(url))
+            {
+                return val;
+            }
+
+
+            // The whole URL is unescaped first, then the text after the first '?' is split on '&'
+            // and '='. Names match case-insensitively and the last match wins, so "a?Id=5&id=7"
+            // with "ID" gives "7".
+            var token_param = url.Split(new char[] { '?' });
+
+           
+            if (token_param.Length > 1)
+            {
+               
+
+                foreach (var v in token_param[1].Split(new char[] { '&' }))
+                {
+                    var p = v.Split(new char[] { '=' });
+                    // Pairs without exactly one '=' are skipped, and a URL with no match or no '?'
+                    // returns empty.
+                    if (p.Length == 2)
+                    {
+                        if (p[0] != null && p[0].ToLower() == param.ToLower())
+                        {
+                            val = p[1];
+                        }
+                    }
+                }
+
+
+            }
+
+            return val;
+        }
+
+    }
+}
