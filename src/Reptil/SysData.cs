@@ -96,6 +96,14 @@ namespace Reptil
         public static int maxTryNum = 10;
 
 		/// <summary>
+		/// The program's messages, kept hidden like its other strings.
+		/// </summary>
+		public static string getMsg(string key)
+		{
+			return MetaData.p_Reptil(key);
+		}
+
+		/// <summary>
 		/// Reads the keys in order inside one try block. If any read or conversion throws, the
 		/// error is logged and the fields after it keep their previous values.
 		/// </summary>

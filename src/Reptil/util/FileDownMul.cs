@@ -20,7 +20,7 @@ namespace Reptil.util
 {
     public class FileDownMul
     {
-        private DownPic.enty.MulDownReport report;
+        private Ralnetro.util.MulReportEnty report;
 
         /// <summary>
         /// 进度
@@ -69,7 +69,7 @@ namespace Reptil.util
 
         public async Task startDownFileAsync()
         {
-            report = new DownPic.enty.MulDownReport();
+            report = new Ralnetro.util.MulReportEnty();
             // allNum is a snapshot of the queue size when the run starts.
             report.allNum = SysData.queueDownFile.Count;
             cts = new CancellationTokenSource();
