@@ -1,0 +1,14 @@
+#!/usr/bin/env bash
+# Builds and starts the program with the vendor server's stand-in (see the README).
+set -e
+cd "$(dirname "$0")"
+out=src/bin/Debug/net48
+dotnet build src
+dotnet build stubs/UpApp -o $out/prog/Up
+dotnet build stubs/VendorServer
+mono stubs/VendorServer/bin/Debug/net48/VendorServer.exe &
+vendor=$!
+trap 'kill $vendor' EXIT
+export MONO_IOMAP=all lTflKqxOtP=1
+cd $out
+if [ -z "${DISPLAY:-}" ]; then xvfb-run -a mono 头条助手.exe; else mono 头条助手.exe; fi
