@@ -1,0 +1,107 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using Ralnetro.ui;
+using Reptil;
+using Reptil.enty;
+using Xunit;
+
+namespace CaltaRia.Tests
+{
+    [Collection("SysData")]
+    public class VendorTests
+    {
+        private readonly VendorFixture vendor;
+
+        public VendorTests(VendorFixture vendor)
+        {
+            this.vendor = vendor;
+        }
+
+        [Fact]
+        public void UsageStartKeepsIdAndEndClosesItOnce()
+        {
+            using (FrmMain frm = new FrmMain())
+            {
+                VendorFixture.Call(frm, "upUse");
+            }
+            Assert.False(string.IsNullOrEmpty(SysData.useId));
+            Assert.NotNull(vendor.State()["uses"][SysData.useId]);
+            Assert.True(JsonConvert.DeserializeObject<CenterResponse<object>>(SysData.centerHttp.useEnd(SysData.useId)).success());
+            Assert.False(JsonConvert.DeserializeObject<CenterResponse<object>>(SysData.centerHttp.useEnd(SysData.useId)).success());
+        }
+
+        [Fact]
+        public void NoticesAreShownInTurn()
+        {
+            FrmMain frm = new FrmMain();
+            Label lbl = VendorFixture.Field<Label>(frm, "lblNotice");
+            new Thread(() => VendorFixture.Call(frm, "loadNotice")) { IsBackground = true }.Start();
+            for (int i = 0; i < 50 && lbl.Text != "n1"; i++)
+            {
+                Thread.Sleep(100);
+            }
+            Assert.Equal("n1", lbl.Text);
+        }
+
+        [Fact]
+        public void VersionAnswersFollowTheData()
+        {
+            vendor.SetVersions("[{\"softVer\":\"1.0.0.0\",\"desc\":\"d1\"},{\"softVer\":\"1.2.0.0\",\"desc\":\"d2\"},{\"softVer\":\"0.9.0.0\",\"reason\":\"withdrawn\"}]");
+            var older = JsonConvert.DeserializeObject<CenterResponse<MySoftPac>>(SysData.centerHttp.getSoftVer("1.0.0.0")).getData();
+            Assert.Equal(1, older.allowUp);
+            Assert.Equal("1.2.0.0", older.softVer);
+            Assert.Equal(2, JsonConvert.DeserializeObject<CenterResponse<MySoftPac>>(SysData.centerHttp.getSoftVer("1.2.0.0")).getData().allowUp);
+            var withdrawn = JsonConvert.DeserializeObject<CenterResponse<MySoftPac>>(SysData.centerHttp.getSoftVer("0.9.0.0")).getData();
+            Assert.Equal(3, withdrawn.allowUp);
+            Assert.Equal("withdrawn", withdrawn.reason);
+        }
+
+        [Fact]
+        public void LicenceStaysRefused()
+        {
+            // A number for the hidden member type, as the start script sets it.
+            SysData.memType = "1";
+            SysData.user = null;
+            SysData.loginSuccess = false;
+            using (FrmMain frm = new FrmMain())
+            {
+                VendorFixture.Call(frm, "tryLogin");
+            }
+            Assert.True(SysData.tryLoginExe);
+            Assert.Null(SysData.user);
+            string msg;
+            Assert.False(SysData.checkUser(out msg));
+            Assert.Equal(MetaData.p_Reptil("QWKdEuAwCfaM"), msg);
+            Assert.False(JsonConvert.DeserializeObject<CenterResponse<MyTzmVo>>(SysData.centerHttp.login(new MyTzmVo())).success());
+        }
+
+        [Fact]
+        public void CheckUserLooksAtLoginThenUsageThenTime()
+        {
+            string msg;
+            SysData.loginSuccess = true;
+            SysData.user = new MyTzmVo { status = null, useNum = SysData.maxUse + 1 };
+            Assert.False(SysData.checkUser(out msg));
+            Assert.Equal(MetaData.p_Reptil("arzKrCzxHMvq"), msg);
+            SysData.user = new MyTzmVo { status = 2, outLimitTime = true };
+            Assert.False(SysData.checkUser(out msg));
+            Assert.Equal(MetaData.p_Reptil("LcYcDUAMj"), msg);
+            SysData.user = new MyTzmVo { status = 1, useNum = SysData.maxUse };
+            Assert.True(SysData.checkUser(out msg));
+            Assert.Equal("", msg);
+            SysData.user = null;
+            SysData.loginSuccess = false;
+        }
+
+        [Fact]
+        public void UsageCountIsAdded()
+        {
+            var first = JsonConvert.DeserializeObject<CenterResponse<int?>>(SysData.centerHttp.useNumAdd()).getData();
+            var second = JsonConvert.DeserializeObject<CenterResponse<int?>>(SysData.centerHttp.useNumAdd()).getData();
+            Assert.Equal(first + 1, second);
+        }
+    }
+}
