@@ -358,7 +358,6 @@ namespace Ralnetro.ui
             // 
             // sendState
             // 
-            this.sendState.DataPropertyName = "SendState";
             this.sendState.HeaderText = "发送状态";
             this.sendState.MinimumWidth = 6;
             this.sendState.Name = "sendState";

@@ -968,7 +968,7 @@ namespace Ralnetro.ui
                     return false;
                 }
 
-                IWebElement textarea = titleInput.FindElement(By.TagName("textarea"));
+                IWebElement textarea = titleInput;
                 string fileNameWithOutExt = Path.GetFileNameWithoutExtension(str);
                 textarea.SendKeys(fileNameWithOutExt);
 
@@ -989,7 +989,7 @@ namespace Ralnetro.ui
 
                 iframe.Click();
                 Thread.Sleep(1000);
-                iframe.SendKeys(str);
+                iframe.SendKeys(File.ReadAllText(str, System.Text.Encoding.Default));
                 this.txtLogConsole(SysData.getMsg("f_541"));
                 this.txtLogConsole(SysData.getMsg("f_643"));
                 Thread.Sleep(2000);
@@ -1323,9 +1323,9 @@ namespace Ralnetro.ui
                     }
                 }
 
-                // Text typed into the first text area under `div.ant-input-group`.
+                // The file's text is typed into the first text area under `div.ant-input-group`.
                 IWebElement textarea = driver.FindElement(By.CssSelector("div.ant-input-group textarea"));
-                textarea.SendKeys(str);
+                textarea.SendKeys(File.ReadAllText(str, System.Text.Encoding.Default));
                 this.txtLogConsole(SysData.getMsg("f_198"));
 
                 this.txtLogConsole(SysData.getMsg("f_172") + SysData.pgData.txtSetContentAfter.ToString() + SysData.getMsg("f_184"));
