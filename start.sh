@@ -4,7 +4,6 @@ set -e
 cd "$(dirname "$0")"
 out=src/bin/Debug/net48
 dotnet build src
-dotnet build stubs/UpApp -o $out/prog/Up
 dotnet build stubs/VendorServer
 mono stubs/VendorServer/bin/Debug/net48/VendorServer.exe &
 vendor=$!
