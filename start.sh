@@ -9,5 +9,8 @@ mono stubs/VendorServer/bin/Debug/net48/VendorServer.exe &
 vendor=$!
 trap 'kill $vendor' EXIT
 export MONO_IOMAP=all lTflKqxOtP=1
+# The publishing platform's pages: the stand-in's, on this machine.
+mp=http://127.0.0.1:8080/mp
+export YYTCHRYVgk=$mp/login DJQCMObGv=$mp/article YfRhCsDY=$mp/video ERrEwRrs=$mp/short
 cd $out
 if [ -z "${DISPLAY:-}" ]; then xvfb-run -a mono 头条助手.exe; else mono 头条助手.exe; fi

@@ -3,7 +3,10 @@
  * and answers in the shape CenterResponse reads ({"code":"0"} is success, payload in data, msg
  * otherwise): usage start and end, notices and versions from the data folder, image upload,
  * suggestions, usage counts. The licence and sign-in calls always refuse. GET /srcd/state lists
- * what it recorded, so a run can be checked. Usage: VendorServer.exe [dataFolder]
+ * what it recorded, so a run can be checked. Under /mp/ it also serves the stand-in pages of the
+ * publishing platform (pages/): login, article, video and short content, shown only to a signed-in
+ * cookie; what they submit is stored and listed at GET /mp/posts.
+ * Usage: VendorServer.exe [dataFolder]
  */
 using System;
 using System.Collections.Generic;
@@ -23,6 +26,7 @@ public class VendorServer
     private readonly List<JObject> suggestions = new List<JObject>();
     private readonly Dictionary<string, int> useNums = new Dictionary<string, int>();
     private readonly HashSet<string> received = new HashSet<string>();
+    private readonly List<JObject> posts = new List<JObject>();
 
     public VendorServer(string dataDir)
     {
@@ -100,6 +104,11 @@ public class VendorServer
         string path = ctx.Request.Url.AbsolutePath;
         var query = ctx.Request.QueryString;
         string json = "application/json";
+        if (path.StartsWith("/mp/"))
+        {
+            Platform(ctx, path);
+            return;
+        }
         switch (path)
         {
             case "/srcd/tl/use/start":
@@ -166,6 +175,53 @@ public class VendorServer
             return;
         }
         Reply(ctx, 404, json, Fail("not found"));
+    }
+
+    /// <summary>
+    /// The publishing platform's stand-in: pages for the signed-in name in the cookie, uploads,
+    /// submissions kept by id (a later save of the same id replaces it) and their list.
+    /// </summary>
+    private void Platform(HttpListenerContext ctx, string path)
+    {
+        Cookie cookie = ctx.Request.Cookies["name"];
+        string name = cookie == null || cookie.Value == "" ? null : Uri.UnescapeDataString(cookie.Value);
+        string json = "application/json";
+        switch (path)
+        {
+            case "/mp/posts":
+                Reply(ctx, 200, json, JsonConvert.SerializeObject(posts));
+                return;
+            case "/mp/upload":
+                Reply(ctx, 200, json, JsonConvert.SerializeObject(new { file = SaveUpload(ctx) }));
+                return;
+            case "/mp/save":
+                {
+                    if (name == null)
+                    {
+                        Reply(ctx, 401, json, Fail("not signed in"));
+                        return;
+                    }
+                    JObject post = Body(ctx);
+                    post["account"] = name;
+                    int at = posts.FindIndex(it => (string)it["id"] == (string)post["id"]);
+                    if (at < 0) posts.Add(post); else posts[at] = post;
+                    Reply(ctx, 200, json, Ok(null));
+                    return;
+                }
+        }
+        string page = path.Substring(4);
+        if (page != "login" && name == null)
+        {
+            page = "signin";
+        }
+        Stream res = GetType().Assembly.GetManifestResourceStream(page + ".html");
+        if (res == null)
+        {
+            Reply(ctx, 404, json, Fail("not found"));
+            return;
+        }
+        string html = new StreamReader(res, Encoding.UTF8).ReadToEnd();
+        Reply(ctx, 200, "text/html", html.Replace("{{name}}", name == null ? "未登录" : "已登录：" + WebUtility.HtmlEncode(name)));
     }
 
     /// <summary>

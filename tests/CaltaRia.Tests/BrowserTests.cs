@@ -1,0 +1,232 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Windows.Forms;
+using MediaPush.enty;
+using MediaPush.ui;
+using Newtonsoft.Json.Linq;
+using OpenQA.Selenium;
+using Ralnetro.enty;
+using Ralnetro.ui;
+using Ralnetro.util;
+using Reptil;
+using Reptil.enty;
+using Xunit;
+
+namespace CaltaRia.Tests
+{
+    /// <summary>
+    /// The accounts and the queue through the main window's own handlers, with chromium driven by
+    /// chromedriver against the platform's stand-in pages that the vendor stand-in serves.
+    /// </summary>
+    [Collection("SysData")]
+    public class BrowserTests : IDisposable
+    {
+        private const string Mp = "http://127.0.0.1:8080/mp/";
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "browser-test-" + Guid.NewGuid().ToString("N"));
+        private readonly FrmMain frm = new FrmMain();
+        private IWebDriver driver;
+
+        public BrowserTests()
+        {
+            Directory.CreateDirectory(dir);
+            IntPtr handle = frm.Handle;
+            SysData.touTiaoLoginPage = Mp + "login";
+            SysData.touTiaoSendArcPage = Mp + "article";
+            SysData.touTiaoSendVideoPage = Mp + "video";
+            SysData.touTiaoSmallVideoPage = Mp + "short";
+            SysData.savePath = dir;
+            SysData.pgData = new DownPic.PgData { txtLoadCookieAfter = 0, txtSetTitleAfter = 0, txtSetContentAfter = 0, txtSendJianGe = 1 };
+            SysData.user = new MyTzmVo { status = 1, useNum = 0 };
+            SysData.loginSuccess = true;
+        }
+
+        public void Dispose()
+        {
+            driver?.Quit();
+            frm.Dispose();
+            SysData.user = null;
+            SysData.loginSuccess = false;
+        }
+
+        private void StartBrowser()
+        {
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!System.IO.File.Exists(Path.Combine(root, "stubs", "chromium.sh")))
+            {
+                root = Path.GetDirectoryName(root.TrimEnd('/'));
+            }
+            SysData.pgData.txtGooglePath = Path.Combine(root, "stubs", "chromium.sh");
+            VendorFixture.Call(frm, "btnInitChore_Click", null, EventArgs.Empty);
+            driver = VendorFixture.Field<IWebDriver>(frm, "driver");
+        }
+
+        /// <summary>Runs a handler as a click would, answering the dialogs it opens.</summary>
+        private void Run(string handler, Action<Form> answer, Func<bool> done = null, params object[] args)
+        {
+            bool returned = false;
+            frm.BeginInvoke(new Action(() =>
+            {
+                VendorFixture.Call(frm, handler, args.Length > 0 ? args : new object[] { null, EventArgs.Empty });
+                returned = true;
+            }));
+            Ui.Pump(() => returned && (done == null || done()), answer, 120);
+        }
+
+        private static void Yes(Form form)
+        {
+            Ui.Click(form, "Yes");
+        }
+
+        private void SignIn(string name)
+        {
+            VendorFixture.Call(frm, "openTouTiaoLogin", false);
+            driver.FindElement(By.Id("name")).SendKeys(name);
+            driver.FindElement(By.Id("login")).Click();
+        }
+
+        private void SaveAccount(string name)
+        {
+            Run("btnSaveCokiee_Click", form =>
+            {
+                if (form is FrmUserInfo info)
+                {
+                    info.txtUserName.Text = name;
+                    Ui.Click(info, "保存");
+                }
+                else
+                {
+                    form.Close();
+                }
+            });
+        }
+
+        private string File(string name, string text)
+        {
+            string path = Path.Combine(dir, name);
+            System.IO.File.WriteAllText(path, text);
+            return path;
+        }
+
+        private void Add(ResourceTypeEnum type, params string[] paths)
+        {
+            foreach (string path in paths)
+            {
+                Run("addResource", form =>
+                {
+                    Ui.Controls(form).OfType<ComboBox>().First(it => it.DropDownStyle == ComboBoxStyle.DropDown && it.GetType() == typeof(ComboBox)).Text = path;
+                    Ui.Click(form, "Open");
+                }, null, type);
+            }
+        }
+
+        private List<SendFileEnty> Queue => VendorFixture.Field<List<SendFileEnty>>(frm, "sendFiles");
+
+        private static JArray Posts()
+        {
+            return JArray.Parse(new WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString(Mp + "posts"));
+        }
+
+        private void Send()
+        {
+            Button btn = VendorFixture.Field<Button>(frm, "btnSendTouTiaoAct");
+            Run("btnSendTouTiaoAct_Click", form => form.Close(), () => btn.Text == SysData.getMsg("f_179"));
+        }
+
+        private string State(int row)
+        {
+            return Convert.ToString(VendorFixture.Field<DataGridView>(frm, "dgSendAct").Rows[row].Cells["sendState"].Value);
+        }
+
+        [Fact]
+        public void QueueTakesEachPathOnceDeletesSelectedAndClears()
+        {
+            string a = File("a.txt", "a"), b = File("b.txt", "b");
+            Add(ResourceTypeEnum.act, a, b, a);
+            Add(ResourceTypeEnum.video, File("v.mp4", "v"));
+            Assert.Equal(new[] { a, b, Path.Combine(dir, "v.mp4") }, Queue.Select(it => it.FileName));
+            Assert.Equal(new[] { 1, 2, 3 }, Queue.Select(it => it.Id));
+            Assert.Equal(ResourceTypeEnum.video, Queue[2].ResourceType);
+
+            Queue[1].RowSelect = true;
+            Run("btnDelAct_Click", Yes);
+            Assert.Equal(new[] { 1, 3 }, Queue.Select(it => it.Id));
+            Run("btnClearAct_Click", Yes);
+            Assert.Empty(Queue);
+
+            VendorFixture.Field<CheckBox>(frm, "cbxSaveCaoGao").Checked = true;
+            Assert.Contains("\"cbxSaveCaoGao\":true", System.IO.File.ReadAllText(Application.StartupPath + MetaData.p_Reptil("PnvityBlxG")));
+        }
+
+        [Fact]
+        public void LoginSavedAsAccountThenLoadedAndDeleted()
+        {
+            SaveAccount("nobrowser");
+            Assert.Empty(SysData.pgData.logUsers);
+            StartBrowser();
+            SignIn("alice");
+            SaveAccount("");
+            Assert.Empty(SysData.pgData.logUsers);
+            SaveAccount("alice");
+            SignIn("bob");
+            SaveAccount("bob");
+            SaveAccount("bob");
+            Assert.Equal(new[] { "alice", "bob" }, SysData.pgData.logUsers.Select(it => it.UserId));
+            Assert.Equal(new[] { false, true }, SysData.pgData.logUsers.Select(it => it.CurUse));
+            Assert.Equal(Path.Combine(dir, "alice.tcm"), SysData.pgData.logUsers[0].UserCokeeFilePath.Replace('\\', '/'));
+            Assert.Contains("\"UserId\":\"bob\"", System.IO.File.ReadAllText(Application.StartupPath + MetaData.p_Reptil("PnvityBlxG")));
+
+            driver.Manage().Cookies.DeleteAllCookies();
+            DataGridView grid = VendorFixture.Field<DataGridView>(frm, "dgUser");
+            grid.CurrentCell = grid.Rows[0].Cells["CodeKeyCol"];
+            VendorFixture.Call(frm, "openTouTiaoLogin", true);
+            Assert.Equal("已登录：alice", driver.FindElement(By.Id("who")).Text);
+            Assert.Equal(new[] { true, false }, SysData.pgData.logUsers.Select(it => it.CurUse));
+
+            VendorFixture.Call(frm, "btnDelUser_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { "bob" }, SysData.pgData.logUsers.Select(it => it.UserId));
+        }
+
+        [Fact]
+        public void QueueIsSentInOrderUnderAlternatingAccountsThenAsDrafts()
+        {
+            StartBrowser();
+            SignIn("alice");
+            SaveAccount("alice");
+            SignIn("bob");
+            SaveAccount("bob");
+            Add(ResourceTypeEnum.act, File("a1.txt", "first line\nsecond line"), File("a2.txt", "article two"));
+            Add(ResourceTypeEnum.video, File("v.mp4", "video bytes"));
+            Add(ResourceTypeEnum.smallVideo, File("s.txt", "short text"));
+            int before = Posts().Count;
+            int useNum = (int?)vendorState()["useNums"][Reptil.util.MacUtil.getTeZhengMa()] ?? 0;
+
+            Send();
+            JArray posts = new JArray(Posts().Skip(before));
+            Assert.Equal(new[] { "article", "article", "video", "short" }, posts.Select(it => (string)it["kind"]));
+            Assert.All(posts, it => Assert.Equal("publish", (string)it["mode"]));
+            Assert.Equal(new[] { "a1", "a2", "v" }, posts.Take(3).Select(it => (string)it["title"]));
+            Assert.Equal("first line\nsecond line", (string)posts[0]["text"]);
+            Assert.Equal("short text", (string)posts[3]["text"]);
+            Assert.Equal("f_196", (string)posts[3]["type"]);
+            Assert.Equal("video bytes", System.IO.File.ReadAllText(Path.Combine(Path.GetTempPath(), "vendor-stand-in-uploads", (string)posts[2]["upload"])));
+            Assert.Equal(new[] { "bob", "alice", "bob", "alice" }, posts.Select(it => (string)it["account"]));
+            Assert.All(Enumerable.Range(0, 4), row => Assert.Equal(SendActStateEnum.success.GetDescription(), State(row)));
+            Assert.Equal(useNum + 1, (int)vendorState()["useNums"][Reptil.util.MacUtil.getTeZhengMa()]);
+
+            VendorFixture.Field<CheckBox>(frm, "cbxSaveCaoGao").Checked = true;
+            before = Posts().Count;
+            Send();
+            posts = new JArray(Posts().Skip(before));
+            Assert.Equal(new[] { "a1", "a2", "v" }, posts.Take(3).Select(it => (string)it["title"]));
+            Assert.Equal(new[] { "draft", "draft", "draft" }, posts.Take(3).Select(it => (string)it["mode"]));
+        }
+
+        private static JObject vendorState()
+        {
+            return JObject.Parse(new WebClient().DownloadString("http://localhost:8080/srcd/state"));
+        }
+    }
+}

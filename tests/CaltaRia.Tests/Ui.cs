@@ -1,0 +1,47 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace CaltaRia.Tests
+{
+    /// <summary>
+    /// Runs the window's messages on the test thread until a condition holds, answering each modal
+    /// dialog that opens meanwhile, so no test waits on one.
+    /// </summary>
+    public static class Ui
+    {
+        public static void Pump(Func<bool> done, Action<Form> answer, int seconds = 60)
+        {
+            HashSet<Form> answered = new HashSet<Form>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(it => it.Modal && answered.Add(it)).ToList())
+                {
+                    answer(form);
+                }
+            };
+            timer.Start();
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            timer.Stop();
+            timer.Dispose();
+        }
+
+        public static void Click(Control parent, string text)
+        {
+            Controls(parent).OfType<Button>().First(it => it.Text == text).PerformClick();
+        }
+
+        public static IEnumerable<Control> Controls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(it => new[] { it }.Concat(Controls(it)));
+        }
+    }
+}
