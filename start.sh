@@ -12,5 +12,7 @@ export MONO_IOMAP=all lTflKqxOtP=1
 # The publishing platform's pages: the stand-in's, on this machine.
 mp=http://127.0.0.1:8080/mp
 export YYTCHRYVgk=$mp/login DJQCMObGv=$mp/article YfRhCsDY=$mp/video ERrEwRrs=$mp/short
+# The browser path dialog's filter (hidden key f_209) needs the form "description|pattern".
+export f_209='f_209|*'
 cd $out
 if [ -z "${DISPLAY:-}" ]; then xvfb-run -a mono 头条助手.exe; else mono 头条助手.exe; fi

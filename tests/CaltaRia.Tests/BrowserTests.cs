@@ -66,13 +66,7 @@ namespace CaltaRia.Tests
         /// <summary>Runs a handler as a click would, answering the dialogs it opens.</summary>
         private void Run(string handler, Action<Form> answer, Func<bool> done = null, params object[] args)
         {
-            bool returned = false;
-            frm.BeginInvoke(new Action(() =>
-            {
-                VendorFixture.Call(frm, handler, args.Length > 0 ? args : new object[] { null, EventArgs.Empty });
-                returned = true;
-            }));
-            Ui.Pump(() => returned && (done == null || done()), answer, 120);
+            Ui.Run(frm, () => VendorFixture.Call(frm, handler, args.Length > 0 ? args : new object[] { null, EventArgs.Empty }), answer, done);
         }
 
         private static void Yes(Form form)
@@ -222,6 +216,43 @@ namespace CaltaRia.Tests
             posts = new JArray(Posts().Skip(before));
             Assert.Equal(new[] { "a1", "a2", "v" }, posts.Take(3).Select(it => (string)it["title"]));
             Assert.Equal(new[] { "draft", "draft", "draft" }, posts.Take(3).Select(it => (string)it["mode"]));
+        }
+
+        [Fact]
+        public void StopEndsTheRunBetweenRowsAndAFailedRowEndsIt()
+        {
+            StartBrowser();
+            SignIn("alice");
+            SaveAccount("alice");
+            Add(ResourceTypeEnum.smallVideo, File("s1.txt", "one"), File("s2.txt", "two"));
+            Button btn = VendorFixture.Field<Button>(frm, "btnSendTouTiaoAct");
+            int before = Posts().Count;
+            Run("btnSendTouTiaoAct_Click", form => form.Close(), () =>
+            {
+                if (btn.Text == SysData.getMsg("f_536"))
+                {
+                    VendorFixture.Call(frm, "btnSendTouTiaoAct_Click", null, EventArgs.Empty);
+                }
+                return btn.Text == SysData.getMsg("f_179");
+            });
+            Assert.Equal(before + 1, Posts().Count);
+            Assert.Equal(SendActStateEnum.success.GetDescription(), State(0));
+            Assert.Equal("", State(1));
+
+            // No current account, then a page without the video page's elements.
+            Run("btnClearAct_Click", Yes);
+            Add(ResourceTypeEnum.video, File("v.mp4", "v"));
+            Add(ResourceTypeEnum.smallVideo, File("s3.txt", "three"));
+            SysData.pgData.logUsers[0].CurUse = false;
+            Send();
+            Assert.Equal(SendActStateEnum.fail.GetDescription(), State(0));
+            Assert.Equal("", State(1));
+            SysData.pgData.logUsers[0].CurUse = true;
+            SysData.touTiaoSendVideoPage = Mp + "login";
+            Send();
+            Assert.Equal(SendActStateEnum.fail.GetDescription(), State(0));
+            Assert.Equal("", State(1));
+            Assert.Equal(before + 1, Posts().Count);
         }
 
         private static JObject vendorState()

@@ -54,5 +54,22 @@ namespace CaltaRia.Tests
             SysData.pgData.logUsers.ForEach(it => it.CurUse = false);
             Assert.Null(MainService.getCurUserCookie());
         }
+
+        [Fact]
+        public void ChangeUserSwitchesAfterEachTypesOwnCount()
+        {
+            SysData.pgData = new DownPic.PgData();
+            LoginUserEnty user = new LoginUserEnty { SendActNumChange = 2, SendVideoNumChange = 1 };
+            using (Ralnetro.ui.FrmMain frm = new Ralnetro.ui.FrmMain())
+            {
+                VendorFixture.Call(frm, "changeUser", user, ResourceTypeEnum.act);
+                Assert.Equal(0, SysData.pgData.curPlantUserNo);
+                VendorFixture.Call(frm, "changeUser", user, ResourceTypeEnum.video);
+                Assert.Equal(1, SysData.pgData.curPlantUserNo);
+                VendorFixture.Call(frm, "changeUser", user, ResourceTypeEnum.act);
+                Assert.Equal(2, SysData.pgData.curPlantUserNo);
+                Assert.Equal(0, user.SendActNumed);
+            }
+        }
     }
 }

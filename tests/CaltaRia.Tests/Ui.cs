@@ -20,7 +20,9 @@ namespace CaltaRia.Tests
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(it => it.Modal && answered.Add(it)).ToList())
                 {
-                    answer(form);
+                    // Answered from the message loop, not inside the tick, so that a dialog the
+                    // answer opens gets answered too.
+                    form.BeginInvoke(new Action(() => answer(form)));
                 }
             };
             timer.Start();
@@ -32,6 +34,18 @@ namespace CaltaRia.Tests
             }
             timer.Stop();
             timer.Dispose();
+        }
+
+        /// <summary>Runs an action on the owner's message loop, as a click would.</summary>
+        public static void Run(Control owner, Action action, Action<Form> answer, Func<bool> done = null, int seconds = 120)
+        {
+            bool returned = false;
+            owner.BeginInvoke(new Action(() =>
+            {
+                action();
+                returned = true;
+            }));
+            Pump(() => returned && (done == null || done()), answer, seconds);
         }
 
         public static void Click(Control parent, string text)

@@ -1,0 +1,174 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DelegateCom.form;
+using MediaPush.ui;
+using Newtonsoft.Json.Linq;
+using Ralnetro.ui;
+using Reptil;
+using Reptil.ui;
+using Xunit;
+
+namespace CaltaRia.Tests
+{
+    /// <summary>
+    /// The main window's start, update prompt, feedback and first close, with their dialogs answered.
+    /// </summary>
+    [Collection("SysData")]
+    public class WindowTests
+    {
+        private readonly VendorFixture vendor;
+
+        public WindowTests(VendorFixture vendor)
+        {
+            this.vendor = vendor;
+        }
+
+        private static string MessageText(Form box)
+        {
+            return Ui.Controls(box).Select(it => it.Text).Concat(box.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Where(it => it.FieldType == typeof(string)).Select(it => (string)it.GetValue(box))).Aggregate("", (a, b) => a + "|" + b);
+        }
+
+        [Fact]
+        public void MainWindowLoadsBehindTheTerms()
+        {
+            SysData.useRule = false;
+            SysData.useId = null;
+            string terms = null;
+            using (FrmMain frm = new FrmMain())
+            {
+                IntPtr handle = frm.Handle;
+                Ui.Run(frm, () => VendorFixture.Call(frm, "FrmMain_Load", null, EventArgs.Empty), form =>
+                {
+                    if (form is FrmUseRule rule)
+                    {
+                        terms = rule.Text;
+                        Ui.Controls(rule).OfType<CheckBox>().Single().Checked = true;
+                        Ui.Click(rule, "同意");
+                    }
+                    else
+                    {
+                        form.Close();
+                    }
+                }, () => SysData.useId != null, 30);
+                Assert.NotNull(terms);
+                Assert.Equal("True", IniOperate.IniValue(Application.StartupPath + MetaData.p_Reptil("YcrJvGrdrz"), "AiPSYQnTj", "LETquTyztnd"));
+                Assert.Same(SysData.pgData.logUsers, VendorFixture.Field<DataGridView>(frm, "dgUser").DataSource);
+                Assert.True(VendorFixture.Field<NotifyIcon>(frm, "notifyIcon").Visible);
+                Assert.NotNull(vendor.State()["uses"][SysData.useId]);
+            }
+        }
+
+        [Fact]
+        public void UpdatePromptStartsUpdaterAndWithdrawnVersionShowsReason()
+        {
+            // The test host's base folder has no trailing separator, so the updater is looked for
+            // where the program's own path joining puts it.
+            string exe = AppDomain.CurrentDomain.BaseDirectory + "prog/Up/UpApp.exe";
+            Directory.CreateDirectory(Path.GetDirectoryName(exe));
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "prog", "Up", "UpApp.exe"), exe, true);
+            string log = Path.Combine(Path.GetDirectoryName(exe), "UpApp.log");
+            File.Delete(log);
+            using (FrmMain frm = new FrmMain())
+            {
+                IntPtr handle = frm.Handle;
+                vendor.SetVersions("[{\"softVer\":\"1.0.0.0\"},{\"softVer\":\"9.0.0.0\",\"desc\":\"newer\"}]");
+                new Thread(() => VendorFixture.Call(frm, "checkUpdate")) { IsBackground = true }.Start();
+                Ui.Pump(() => File.Exists(log), form => Ui.Click(form, "Yes"), 30);
+                Assert.Equal(WebHttp.url + " " + SysData.softType + " Ralnetro", File.ReadAllText(log).Trim());
+
+                vendor.SetVersions("[{\"softVer\":\"1.0.0.0\",\"reason\":\"withdrawn for a fault\"}]");
+                string shown = null;
+                Ui.Run(frm, () => VendorFixture.Call(frm, "checkUpdate"), form =>
+                {
+                    shown = MessageText(form);
+                    form.Close();
+                });
+                Assert.Contains("withdrawn for a fault", shown);
+            }
+        }
+
+        [Fact]
+        public void FeedbackSendsTheKeptImageWithTheCategory()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "sug-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string[] images = { Path.Combine(dir, "one.png"), Path.Combine(dir, "two.png") };
+            foreach (string image in images)
+            {
+                using (Bitmap bmp = new Bitmap(4, 4))
+                {
+                    bmp.SetPixel(0, 0, image.EndsWith("one.png") ? Color.Red : Color.Blue);
+                    bmp.Save(image);
+                }
+            }
+            int before = ((JArray)vendor.State()["suggestions"]).Count;
+            using (FrmSug frm = new FrmSug())
+            {
+                frm.Show();
+                foreach (string image in images)
+                {
+                    Ui.Run(frm, () => VendorFixture.Call(frm, "btnAddImg_Click", null, EventArgs.Empty), form =>
+                    {
+                        Ui.Controls(form).OfType<ComboBox>().First(it => it.DropDownStyle == ComboBoxStyle.DropDown && it.GetType() == typeof(ComboBox)).Text = image;
+                        Ui.Click(form, "Open");
+                    });
+                }
+                FlowLayoutPanel panel = VendorFixture.Field<FlowLayoutPanel>(frm, "flowLayoutPanel");
+                Control first = panel.Controls[0];
+                VendorFixture.Call(frm, "pictureBox_MouseDown", first, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+                ((PictureBox)first).ContextMenuStrip.Items[0].PerformClick();
+                Assert.Equal(new[] { images[1] }, panel.Controls.Cast<Control>().Select(it => it.Tag));
+
+                RichTextBox text = VendorFixture.Field<RichTextBox>(frm, "txtSugContent");
+                text.Text = "  ";
+                bool warned = false;
+                Ui.Run(frm, () => VendorFixture.Call(frm, "btnComit_Click", null, EventArgs.Empty), form => { warned = true; form.Close(); });
+                Assert.True(warned);
+                Assert.Equal(before, ((JArray)vendor.State()["suggestions"]).Count);
+
+                text.Text = "it stops";
+                VendorFixture.Field<ComboBox>(frm, "subType").SelectedItem = "其他";
+                Ui.Run(frm, () => VendorFixture.Call(frm, "btnComit_Click", null, EventArgs.Empty), form => form.Close());
+            }
+            JToken sug = vendor.State()["suggestions"].Last;
+            Assert.Equal("it stops", (string)sug["sugMsg"]);
+            Assert.Equal(4, (int)sug["type"]);
+            string kept = (string)sug["imgs"].Single()["imgPath"];
+            Assert.Equal(File.ReadAllBytes(images[1]), File.ReadAllBytes(Path.Combine(Path.GetTempPath(), "vendor-stand-in-uploads", kept)));
+        }
+
+        [Fact]
+        public void FirstCloseShowsTheFeedbackPromptWithTheExitButton()
+        {
+            SysData.sugNextNoShow = false;
+            SysData.curSugShowFlag = false;
+            bool exitShown = false;
+            FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+            using (FrmMain frm = new FrmMain())
+            {
+                IntPtr handle = frm.Handle;
+                Ui.Run(frm, () => VendorFixture.Call(frm, "FrmMain_FormClosing", frm, closing), form =>
+                {
+                    if (form is FrmShowMsg)
+                    {
+                        Ui.Click(form, "提交建议");
+                    }
+                    else if (form is FrmSug)
+                    {
+                        exitShown = VendorFixture.Field<Button>(form, "btnExit").Visible;
+                        form.Close();
+                        Application.OpenForms.OfType<FrmShowMsg>().Single().Close();
+                    }
+                });
+            }
+            Assert.True(closing.Cancel);
+            Assert.True(exitShown);
+            Assert.True(SysData.curSugShowFlag);
+        }
+    }
+}
