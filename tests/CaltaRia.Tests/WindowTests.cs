@@ -93,17 +93,67 @@ namespace CaltaRia.Tests
         }
 
         [Fact]
-        public void FeedbackSendsTheKeptImageWithTheCategory()
+        public void BuyDialogShowsTheRefusalAndTheTitleIsRebuilt()
+        {
+            SysData.memType = "1";
+            SysData.user = null;
+            string shown = null;
+            using (FrmMain frm = new FrmMain())
+            {
+                IntPtr handle = frm.Handle;
+                Ui.Run(frm, () => VendorFixture.Call(frm, "btnSoftRegister_Click", null, EventArgs.Empty), form =>
+                {
+                    if (form is FrmBuy buy)
+                    {
+                        VendorFixture.Field<TextBox>(buy, "txtEmail").Text = "me@example.com";
+                        VendorFixture.Field<TextBox>(buy, "txtPwd").Text = "pw";
+                        Ui.Click(buy, "登录");
+                    }
+                    else
+                    {
+                        shown = MessageText(form);
+                        form.Close();
+                        Application.OpenForms.OfType<FrmBuy>().Single().Close();
+                    }
+                });
+                Assert.Contains("licence server stand-in: refused", shown);
+                Assert.Equal("me@example.com", SysData.email);
+                Assert.Null(SysData.user);
+                Assert.StartsWith(SysData.formTxt + "  " + SysData.getMsg("f_204"), frm.Text);
+            }
+        }
+
+        [Fact]
+        public void SendingWithoutALicenceOpensTheBuyDialog()
+        {
+            SysData.user = null;
+            SysData.loginSuccess = false;
+            bool buyShown = false;
+            using (FrmMain frm = new FrmMain())
+            {
+                IntPtr handle = frm.Handle;
+                Ui.Run(frm, () => VendorFixture.Call(frm, "btnSendTouTiaoAct_Click", null, EventArgs.Empty), form =>
+                {
+                    buyShown |= form is FrmBuy;
+                    form.Close();
+                });
+                Assert.True(buyShown);
+                Assert.Equal(SysData.getMsg("f_179"), VendorFixture.Field<Button>(frm, "btnSendTouTiaoAct").Text);
+            }
+        }
+
+        [Fact]
+        public void FeedbackSendsTheKeptUploadedImageWithTheCategory()
         {
             string dir = Path.Combine(Path.GetTempPath(), "sug-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            string[] images = { Path.Combine(dir, "one.png"), Path.Combine(dir, "two.png") };
-            foreach (string image in images)
+            string[] images = { Path.Combine(dir, "one.png"), Path.Combine(dir, "two.png"), Path.Combine(dir, "three.png") };
+            for (int i = 0; i < images.Length; i++)
             {
                 using (Bitmap bmp = new Bitmap(4, 4))
                 {
-                    bmp.SetPixel(0, 0, image.EndsWith("one.png") ? Color.Red : Color.Blue);
-                    bmp.Save(image);
+                    bmp.SetPixel(0, 0, Color.FromArgb(i * 100, 0, 0));
+                    bmp.Save(images[i]);
                 }
             }
             int before = ((JArray)vendor.State()["suggestions"]).Count;
@@ -122,7 +172,9 @@ namespace CaltaRia.Tests
                 Control first = panel.Controls[0];
                 VendorFixture.Call(frm, "pictureBox_MouseDown", first, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
                 ((PictureBox)first).ContextMenuStrip.Items[0].PerformClick();
-                Assert.Equal(new[] { images[1] }, panel.Controls.Cast<Control>().Select(it => it.Tag));
+                Assert.Equal(new[] { images[1], images[2] }, panel.Controls.Cast<Control>().Select(it => it.Tag));
+                // An image whose upload fails is left out of the suggestion.
+                File.Delete(images[2]);
 
                 RichTextBox text = VendorFixture.Field<RichTextBox>(frm, "txtSugContent");
                 text.Text = "  ";
