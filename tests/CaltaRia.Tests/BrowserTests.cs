@@ -58,7 +58,11 @@ namespace CaltaRia.Tests
             {
                 root = Path.GetDirectoryName(root.TrimEnd('/'));
             }
-            SysData.pgData.txtGooglePath = Path.Combine(root, "stubs", "chromium.sh");
+            // The dialog's filter, as the start script sets it.
+            Environment.SetEnvironmentVariable("f_209", "f_209|*");
+            string chromium = Path.Combine(root, "stubs", "chromium.sh");
+            Run("btnSetGooglePath_Click", form => Ui.ChooseFile(form, chromium));
+            Assert.Equal(chromium, SysData.pgData.txtGooglePath);
             VendorFixture.Call(frm, "btnInitChore_Click", null, EventArgs.Empty);
             driver = VendorFixture.Field<IWebDriver>(frm, "driver");
         }
@@ -108,11 +112,7 @@ namespace CaltaRia.Tests
         {
             foreach (string path in paths)
             {
-                Run("addResource", form =>
-                {
-                    Ui.Controls(form).OfType<ComboBox>().First(it => it.DropDownStyle == ComboBoxStyle.DropDown && it.GetType() == typeof(ComboBox)).Text = path;
-                    Ui.Click(form, "Open");
-                }, null, type);
+                Run("addResource", form => Ui.ChooseFile(form, path), null, type);
             }
         }
 
@@ -157,6 +157,9 @@ namespace CaltaRia.Tests
         [Fact]
         public void LoginSavedAsAccountThenLoadedAndDeleted()
         {
+            string shown = null;
+            Run("btnInitChore_Click", form => { shown = Ui.MessageText(form); form.Close(); });
+            Assert.Contains("f_672", shown);
             SaveAccount("nobrowser");
             Assert.Empty(SysData.pgData.logUsers);
             StartBrowser();

@@ -48,6 +48,20 @@ namespace CaltaRia.Tests
             Pump(() => returned && (done == null || done()), answer, seconds);
         }
 
+        /// <summary>Types a path into a file dialog's name box and opens it.</summary>
+        public static void ChooseFile(Form dialog, string path)
+        {
+            Controls(dialog).OfType<ComboBox>().First(it => it.DropDownStyle == ComboBoxStyle.DropDown && it.GetType() == typeof(ComboBox)).Text = path;
+            Click(dialog, "Open");
+        }
+
+        /// <summary>The texts a dialog holds, a message box's message among them.</summary>
+        public static string MessageText(Form box)
+        {
+            return Controls(box).Select(it => it.Text).Concat(box.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Where(it => it.FieldType == typeof(string)).Select(it => (string)it.GetValue(box))).Aggregate("", (a, b) => a + "|" + b);
+        }
+
         public static void Click(Control parent, string text)
         {
             Controls(parent).OfType<Button>().First(it => it.Text == text).PerformClick();

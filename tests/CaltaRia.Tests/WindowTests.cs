@@ -27,12 +27,6 @@ namespace CaltaRia.Tests
             this.vendor = vendor;
         }
 
-        private static string MessageText(Form box)
-        {
-            return Ui.Controls(box).Select(it => it.Text).Concat(box.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Where(it => it.FieldType == typeof(string)).Select(it => (string)it.GetValue(box))).Aggregate("", (a, b) => a + "|" + b);
-        }
-
         [Fact]
         public void MainWindowLoadsBehindTheTerms()
         {
@@ -85,7 +79,7 @@ namespace CaltaRia.Tests
                 string shown = null;
                 Ui.Run(frm, () => VendorFixture.Call(frm, "checkUpdate"), form =>
                 {
-                    shown = MessageText(form);
+                    shown = Ui.MessageText(form);
                     form.Close();
                 });
                 Assert.Contains("withdrawn for a fault", shown);
@@ -111,7 +105,7 @@ namespace CaltaRia.Tests
                     }
                     else
                     {
-                        shown = MessageText(form);
+                        shown = Ui.MessageText(form);
                         form.Close();
                         Application.OpenForms.OfType<FrmBuy>().Single().Close();
                     }
@@ -162,11 +156,7 @@ namespace CaltaRia.Tests
                 frm.Show();
                 foreach (string image in images)
                 {
-                    Ui.Run(frm, () => VendorFixture.Call(frm, "btnAddImg_Click", null, EventArgs.Empty), form =>
-                    {
-                        Ui.Controls(form).OfType<ComboBox>().First(it => it.DropDownStyle == ComboBoxStyle.DropDown && it.GetType() == typeof(ComboBox)).Text = image;
-                        Ui.Click(form, "Open");
-                    });
+                    Ui.Run(frm, () => VendorFixture.Call(frm, "btnAddImg_Click", null, EventArgs.Empty), form => Ui.ChooseFile(form, image));
                 }
                 FlowLayoutPanel panel = VendorFixture.Field<FlowLayoutPanel>(frm, "flowLayoutPanel");
                 Control first = panel.Controls[0];
