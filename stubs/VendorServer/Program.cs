@@ -204,7 +204,14 @@ public class VendorServer
                     JObject post = Body(ctx);
                     post["account"] = name;
                     int at = posts.FindIndex(it => (string)it["id"] == (string)post["id"]);
-                    if (at < 0) posts.Add(post); else posts[at] = post;
+                    if (at < 0)
+                    {
+                        posts.Add(post);
+                    }
+                    else
+                    {
+                        posts[at] = post;
+                    }
                     Reply(ctx, 200, json, Ok(null));
                     return;
                 }

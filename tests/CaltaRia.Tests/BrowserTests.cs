@@ -8,7 +8,6 @@ using MediaPush.enty;
 using MediaPush.ui;
 using Newtonsoft.Json.Linq;
 using OpenQA.Selenium;
-using Ralnetro.enty;
 using Ralnetro.ui;
 using Ralnetro.util;
 using Reptil;
@@ -27,10 +26,12 @@ namespace CaltaRia.Tests
         private const string Mp = "http://127.0.0.1:8080/mp/";
         private readonly string dir = Path.Combine(Path.GetTempPath(), "browser-test-" + Guid.NewGuid().ToString("N"));
         private readonly FrmMain frm = new FrmMain();
+        private readonly VendorFixture vendor;
         private IWebDriver driver;
 
-        public BrowserTests()
+        public BrowserTests(VendorFixture vendor)
         {
+            this.vendor = vendor;
             Directory.CreateDirectory(dir);
             IntPtr handle = frm.Handle;
             SysData.touTiaoLoginPage = Mp + "login";
@@ -54,7 +55,7 @@ namespace CaltaRia.Tests
         private void StartBrowser()
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!System.IO.File.Exists(Path.Combine(root, "stubs", "chromium.sh")))
+            while (!File.Exists(Path.Combine(root, "stubs", "chromium.sh")))
             {
                 root = Path.GetDirectoryName(root.TrimEnd('/'));
             }
@@ -101,10 +102,10 @@ namespace CaltaRia.Tests
             });
         }
 
-        private string File(string name, string text)
+        private string TextFile(string name, string text)
         {
             string path = Path.Combine(dir, name);
-            System.IO.File.WriteAllText(path, text);
+            File.WriteAllText(path, text);
             return path;
         }
 
@@ -137,9 +138,9 @@ namespace CaltaRia.Tests
         [Fact]
         public void QueueTakesEachPathOnceDeletesSelectedAndClears()
         {
-            string a = File("a.txt", "a"), b = File("b.txt", "b");
+            string a = TextFile("a.txt", "a"), b = TextFile("b.txt", "b");
             Add(ResourceTypeEnum.act, a, b, a);
-            Add(ResourceTypeEnum.video, File("v.mp4", "v"));
+            Add(ResourceTypeEnum.video, TextFile("v.mp4", "v"));
             Assert.Equal(new[] { a, b, Path.Combine(dir, "v.mp4") }, Queue.Select(it => it.FileName));
             Assert.Equal(new[] { 1, 2, 3 }, Queue.Select(it => it.Id));
             Assert.Equal(ResourceTypeEnum.video, Queue[2].ResourceType);
@@ -151,7 +152,7 @@ namespace CaltaRia.Tests
             Assert.Empty(Queue);
 
             VendorFixture.Field<CheckBox>(frm, "cbxSaveCaoGao").Checked = true;
-            Assert.Contains("\"cbxSaveCaoGao\":true", System.IO.File.ReadAllText(Application.StartupPath + MetaData.p_Reptil("PnvityBlxG")));
+            Assert.Contains("\"cbxSaveCaoGao\":true", File.ReadAllText(Application.StartupPath + MetaData.p_Reptil("PnvityBlxG")));
         }
 
         [Fact]
@@ -173,7 +174,7 @@ namespace CaltaRia.Tests
             Assert.Equal(new[] { "alice", "bob" }, SysData.pgData.logUsers.Select(it => it.UserId));
             Assert.Equal(new[] { false, true }, SysData.pgData.logUsers.Select(it => it.CurUse));
             Assert.Equal(Path.Combine(dir, "alice.tcm"), SysData.pgData.logUsers[0].UserCokeeFilePath.Replace('\\', '/'));
-            Assert.Contains("\"UserId\":\"bob\"", System.IO.File.ReadAllText(Application.StartupPath + MetaData.p_Reptil("PnvityBlxG")));
+            Assert.Contains("\"UserId\":\"bob\"", File.ReadAllText(Application.StartupPath + MetaData.p_Reptil("PnvityBlxG")));
 
             driver.Manage().Cookies.DeleteAllCookies();
             DataGridView grid = VendorFixture.Field<DataGridView>(frm, "dgUser");
@@ -194,11 +195,11 @@ namespace CaltaRia.Tests
             SaveAccount("alice");
             SignIn("bob");
             SaveAccount("bob");
-            Add(ResourceTypeEnum.act, File("a1.txt", "first line\nsecond line"), File("a2.txt", "article two"));
-            Add(ResourceTypeEnum.video, File("v.mp4", "video bytes"));
-            Add(ResourceTypeEnum.smallVideo, File("s.txt", "short text"));
+            Add(ResourceTypeEnum.act, TextFile("a1.txt", "first line\nsecond line"), TextFile("a2.txt", "article two"));
+            Add(ResourceTypeEnum.video, TextFile("v.mp4", "video bytes"));
+            Add(ResourceTypeEnum.smallVideo, TextFile("s.txt", "short text"));
             int before = Posts().Count;
-            int useNum = (int?)vendorState()["useNums"][Reptil.util.MacUtil.getTeZhengMa()] ?? 0;
+            int useNum = (int?)vendor.State()["useNums"][Reptil.util.MacUtil.getTeZhengMa()] ?? 0;
 
             Send();
             JArray posts = new JArray(Posts().Skip(before));
@@ -208,10 +209,10 @@ namespace CaltaRia.Tests
             Assert.Equal("first line\nsecond line", (string)posts[0]["text"]);
             Assert.Equal("short text", (string)posts[3]["text"]);
             Assert.Equal("f_196", (string)posts[3]["type"]);
-            Assert.Equal("video bytes", System.IO.File.ReadAllText(Path.Combine(Path.GetTempPath(), "vendor-stand-in-uploads", (string)posts[2]["upload"])));
+            Assert.Equal("video bytes", File.ReadAllText(Path.Combine(Path.GetTempPath(), "vendor-stand-in-uploads", (string)posts[2]["upload"])));
             Assert.Equal(new[] { "bob", "alice", "bob", "alice" }, posts.Select(it => (string)it["account"]));
             Assert.All(Enumerable.Range(0, 4), row => Assert.Equal(SendActStateEnum.success.GetDescription(), State(row)));
-            Assert.Equal(useNum + 1, (int)vendorState()["useNums"][Reptil.util.MacUtil.getTeZhengMa()]);
+            Assert.Equal(useNum + 1, (int)vendor.State()["useNums"][Reptil.util.MacUtil.getTeZhengMa()]);
 
             VendorFixture.Field<CheckBox>(frm, "cbxSaveCaoGao").Checked = true;
             before = Posts().Count;
@@ -227,7 +228,7 @@ namespace CaltaRia.Tests
             StartBrowser();
             SignIn("alice");
             SaveAccount("alice");
-            Add(ResourceTypeEnum.smallVideo, File("s1.txt", "one"), File("s2.txt", "two"));
+            Add(ResourceTypeEnum.smallVideo, TextFile("s1.txt", "one"), TextFile("s2.txt", "two"));
             Button btn = VendorFixture.Field<Button>(frm, "btnSendTouTiaoAct");
             int before = Posts().Count;
             Run("btnSendTouTiaoAct_Click", form => form.Close(), () =>
@@ -244,8 +245,8 @@ namespace CaltaRia.Tests
 
             // No current account, then a page without the video page's elements.
             Run("btnClearAct_Click", Yes);
-            Add(ResourceTypeEnum.video, File("v.mp4", "v"));
-            Add(ResourceTypeEnum.smallVideo, File("s3.txt", "three"));
+            Add(ResourceTypeEnum.video, TextFile("v.mp4", "v"));
+            Add(ResourceTypeEnum.smallVideo, TextFile("s3.txt", "three"));
             SysData.pgData.logUsers[0].CurUse = false;
             Send();
             Assert.Equal(SendActStateEnum.fail.GetDescription(), State(0));
@@ -256,11 +257,6 @@ namespace CaltaRia.Tests
             Assert.Equal(SendActStateEnum.fail.GetDescription(), State(0));
             Assert.Equal("", State(1));
             Assert.Equal(before + 1, Posts().Count);
-        }
-
-        private static JObject vendorState()
-        {
-            return JObject.Parse(new WebClient().DownloadString("http://localhost:8080/srcd/state"));
         }
     }
 }
