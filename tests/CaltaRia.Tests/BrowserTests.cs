@@ -148,8 +148,13 @@ namespace CaltaRia.Tests
             Queue[1].RowSelect = true;
             Run("btnDelAct_Click", Yes);
             Assert.Equal(new[] { 1, 3 }, Queue.Select(it => it.Id));
+            DataGridView grid = VendorFixture.Field<DataGridView>(frm, "dgSendAct");
+            grid.CurrentCell = grid.Rows[1].Cells["fileName"];
             Run("btnClearAct_Click", Yes);
             Assert.Empty(Queue);
+            Add(ResourceTypeEnum.act, b);
+            Assert.Equal(new[] { b }, grid.Rows.Cast<DataGridViewRow>().Select(it => it.Cells["fileName"].Value));
+            Assert.DoesNotContain(SysData.getMsg("e_98"), VendorFixture.Field<RichTextBox>(frm, "txtLog").Text);
 
             VendorFixture.Field<CheckBox>(frm, "cbxSaveCaoGao").Checked = true;
             Assert.Contains("\"cbxSaveCaoGao\":true", File.ReadAllText(Application.StartupPath + MetaData.p_Reptil("PnvityBlxG")));
@@ -183,8 +188,10 @@ namespace CaltaRia.Tests
             Assert.Equal("已登录：alice", driver.FindElement(By.Id("who")).Text);
             Assert.Equal(new[] { true, false }, SysData.pgData.logUsers.Select(it => it.CurUse));
 
+            grid.CurrentCell = grid.Rows[1].Cells["CodeKeyCol"];
             VendorFixture.Call(frm, "btnDelUser_Click", null, EventArgs.Empty);
-            Assert.Equal(new[] { "bob" }, SysData.pgData.logUsers.Select(it => it.UserId));
+            Assert.Equal(new[] { "alice" }, SysData.pgData.logUsers.Select(it => it.UserId));
+            Assert.Equal(new[] { "alice" }, grid.Rows.Cast<DataGridViewRow>().Select(it => it.Cells["CodeKeyCol"].Value));
         }
 
         [Fact]

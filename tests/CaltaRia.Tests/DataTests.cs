@@ -13,17 +13,6 @@ namespace CaltaRia.Tests
     public class DataTests
     {
         [Fact]
-        public void AcceptedTermsAreSavedUnderSaveIniNames()
-        {
-            string file = Application.StartupPath + MetaData.p_Reptil("YcrJvGrdrz");
-            File.Delete(file);
-            SysData.useRule = true;
-            SysData.saveIni();
-            Assert.Equal("True", IniOperate.IniValue(file, "AiPSYQnTj", "LETquTyztnd"));
-            Assert.Equal("", IniOperate.IniValue(file, "AiPSYQnTj", "absent"));
-        }
-
-        [Fact]
         public void MissingPageDataGivesFreshDefaultsAndIsWritten()
         {
             string file = Application.StartupPath + MetaData.p_Reptil("jWaVDVAttR");

@@ -51,6 +51,7 @@ namespace CaltaRia.Tests
                 }, () => SysData.useId != null, 30);
                 Assert.NotNull(terms);
                 Assert.Equal("True", IniOperate.IniValue(Application.StartupPath + MetaData.p_Reptil("YcrJvGrdrz"), "AiPSYQnTj", "LETquTyztnd"));
+                Assert.Equal("", IniOperate.IniValue(Application.StartupPath + MetaData.p_Reptil("YcrJvGrdrz"), "AiPSYQnTj", "absent"));
                 Assert.Same(SysData.pgData.logUsers, VendorFixture.Field<DataGridView>(frm, "dgUser").DataSource);
                 Assert.True(VendorFixture.Field<NotifyIcon>(frm, "notifyIcon").Visible);
                 Assert.NotNull(vendor.State()["uses"][SysData.useId]);

@@ -558,6 +558,7 @@ namespace Ralnetro.ui
             }
 
             dgSendAct.DataSource = null;
+            ((CurrencyManager)this.BindingContext[sendFiles]).Refresh();
             dgSendAct.DataSource = sendFiles;
         }
 
@@ -576,6 +577,7 @@ namespace Ralnetro.ui
                 return;
             }
             dgUser.DataSource = null;
+            ((CurrencyManager)this.BindingContext[SysData.pgData.logUsers]).Refresh();
             dgUser.DataSource = SysData.pgData.logUsers;
         }
 
