@@ -40,11 +40,13 @@ public class WebHttp
                 strURL += param;
             }
 
-            WebClient webClient = new WebClient();
-            Encoding encoding = Encoding.GetEncoding("utf-8");
-            Byte[] pageData = webClient.DownloadData(strURL);
-            string pageHtml = encoding.GetString(pageData);
-            return pageHtml;
+            using (WebClient webClient = new WebClient())
+            {
+                Encoding encoding = Encoding.GetEncoding("utf-8");
+                Byte[] pageData = webClient.DownloadData(strURL);
+                string pageHtml = encoding.GetString(pageData);
+                return pageHtml;
+            }
         }
         catch (Exception exc) { log.Error(exc); }
         return "";
@@ -90,6 +92,10 @@ public class WebHttp
         catch (Exception exc)
         {
             throw new Exception(exc.Message);
+        }
+        finally
+        {
+            wc.Dispose();
         }
 
         return Encoding.UTF8.GetString(responseData);

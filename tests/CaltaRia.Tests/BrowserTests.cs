@@ -238,14 +238,15 @@ namespace CaltaRia.Tests
             Add(ResourceTypeEnum.smallVideo, TextFile("s1.txt", "one"), TextFile("s2.txt", "two"));
             Button btn = VendorFixture.Field<Button>(frm, "btnSendTouTiaoAct");
             int before = Posts().Count;
-            Run("btnSendTouTiaoAct_Click", form => form.Close(), () =>
+            Func<bool> stopped = () =>
             {
                 if (btn.Text == SysData.getMsg("f_536"))
                 {
                     VendorFixture.Call(frm, "btnSendTouTiaoAct_Click", null, EventArgs.Empty);
                 }
                 return btn.Text == SysData.getMsg("f_179");
-            });
+            };
+            Run("btnSendTouTiaoAct_Click", form => form.Close(), stopped);
             Assert.Equal(before + 1, Posts().Count);
             Assert.Equal(SendActStateEnum.success.GetDescription(), State(0));
             Assert.Equal("", State(1));
@@ -264,6 +265,14 @@ namespace CaltaRia.Tests
             Assert.Equal(SendActStateEnum.fail.GetDescription(), State(0));
             Assert.Equal("", State(1));
             Assert.Equal(before + 1, Posts().Count);
+
+            // A stop ends the wait for an upload that never finishes, on a page without cookies.
+            Run("btnClearAct_Click", Yes);
+            Add(ResourceTypeEnum.video, TextFile("v2.mp4", "v"));
+            SysData.pgData.logUsers[0].UserCokeeFilePath = TextFile("none.tcm", "[]");
+            SysData.touTiaoSendVideoPage = "data:text/html,<input type=file><div class=setting-block-article><div><div class=tip>uploading</div></div></div>";
+            Run("btnSendTouTiaoAct_Click", form => form.Close(), stopped);
+            Assert.Equal(SendActStateEnum.fail.GetDescription(), State(0));
         }
     }
 }

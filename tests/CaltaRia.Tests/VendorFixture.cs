@@ -18,7 +18,7 @@ namespace CaltaRia.Tests
         public VendorFixture()
         {
             Directory.CreateDirectory(DataDir);
-            File.WriteAllText(Path.Combine(DataDir, "notices.json"), "[{\"noticeContent\":\"n1\"},{\"noticeContent\":\"n2\"}]");
+            File.WriteAllText(Path.Combine(DataDir, "notices.json"), "[{\"noticeContent\":\"\"},{\"noticeContent\":\"n1\"}]");
             SetVersions("[{\"softVer\":\"1.0.0.0\",\"desc\":\"d1\"}]");
             server = new VendorServer(DataDir);
             new Thread(server.Run) { IsBackground = true }.Start();

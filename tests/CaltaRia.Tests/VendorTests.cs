@@ -38,7 +38,8 @@ namespace CaltaRia.Tests
             FrmMain frm = new FrmMain();
             Label lbl = VendorFixture.Field<Label>(frm, "lblNotice");
             new Thread(() => VendorFixture.Call(frm, "loadNotice")) { IsBackground = true }.Start();
-            for (int i = 0; i < 50 && lbl.Text != "n1"; i++)
+            // The first notice is empty: its turn passes, and n1 follows 20 seconds later.
+            for (int i = 0; i < 250 && lbl.Text != "n1"; i++)
             {
                 Thread.Sleep(100);
             }

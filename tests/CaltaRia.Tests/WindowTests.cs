@@ -78,11 +78,15 @@ namespace CaltaRia.Tests
 
                 vendor.SetVersions("[{\"softVer\":\"1.0.0.0\",\"reason\":\"withdrawn for a fault\"}]");
                 string shown = null;
-                Ui.Run(frm, () => VendorFixture.Call(frm, "checkUpdate"), form =>
+                // On a pool task as at start, with the framework's check of the window's thread.
+                Control.CheckForIllegalCrossThreadCalls = true;
+                System.Threading.Tasks.Task.Run(() => VendorFixture.Call(frm, "checkUpdate"));
+                Ui.Pump(() => shown != null, form =>
                 {
                     shown = Ui.MessageText(form);
                     form.Close();
-                });
+                }, 30);
+                Control.CheckForIllegalCrossThreadCalls = false;
                 Assert.Contains("withdrawn for a fault", shown);
             }
         }
@@ -160,6 +164,24 @@ namespace CaltaRia.Tests
                     Ui.Run(frm, () => VendorFixture.Call(frm, "btnAddImg_Click", null, EventArgs.Empty), form => Ui.ChooseFile(form, image));
                 }
                 FlowLayoutPanel panel = VendorFixture.Field<FlowLayoutPanel>(frm, "flowLayoutPanel");
+                // A file that isn't an image is refused with a message.
+                string bad = Path.Combine(dir, "bad.png");
+                File.WriteAllText(bad, "not an image");
+                string refused = null;
+                Ui.Run(frm, () => VendorFixture.Call(frm, "btnAddImg_Click", null, EventArgs.Empty), form =>
+                {
+                    if (Ui.Controls(form).OfType<ComboBox>().Any())
+                    {
+                        Ui.ChooseFile(form, bad);
+                    }
+                    else
+                    {
+                        refused = Ui.MessageText(form);
+                        form.Close();
+                    }
+                });
+                Assert.Contains(bad, refused);
+                Assert.Equal(3, panel.Controls.Count);
                 Control first = panel.Controls[0];
                 VendorFixture.Call(frm, "pictureBox_MouseDown", first, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
                 ((PictureBox)first).ContextMenuStrip.Items[0].PerformClick();
@@ -175,6 +197,15 @@ namespace CaltaRia.Tests
                 Assert.Equal(before, ((JArray)vendor.State()["suggestions"]).Count);
 
                 text.Text = "it stops";
+                // A suggestion the server can't take is told as failed, and the form stays open.
+                string url = WebHttp.url, failed = null;
+                WebHttp.url = "http://localhost:1/srcd";
+                Ui.Run(frm, () => VendorFixture.Call(frm, "btnComit_Click", null, EventArgs.Empty), form => { failed = Ui.MessageText(form); form.Close(); });
+                WebHttp.url = url;
+                Assert.Contains("提交失败", failed);
+                Assert.True(frm.Visible);
+                Assert.Equal("", VendorFixture.Field<Label>(frm, "lblLog").Text);
+
                 VendorFixture.Field<ComboBox>(frm, "subType").SelectedItem = "其他";
                 Ui.Run(frm, () => VendorFixture.Call(frm, "btnComit_Click", null, EventArgs.Empty), form => form.Close());
             }

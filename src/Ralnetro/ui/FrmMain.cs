@@ -273,8 +273,9 @@ namespace Ralnetro.ui
                 }
                 else if (softVer.data.allowUp == 3)
                 {
-                    // Value 3 shows the server-supplied `reason` text in a message box.
-                    MessageBox.Show(this, softVer.data.reason, SysData.caption);
+                    // Value 3 shows the server-supplied `reason` text in a message box, on the UI
+                    // thread as above.
+                    this.Invoke(new Action(() => MessageBox.Show(this, softVer.data.reason, SysData.caption)));
                     
                     return;
 
@@ -311,13 +312,15 @@ namespace Ralnetro.ui
                     {
                         no = 0;
                     }
+                    // An empty notice is passed over, and its turn still waits, so a list of empty
+                    // notices doesn't spin.
                     String msg = noticeEnties[no].noticeContent;
                     if (!String.IsNullOrEmpty(msg))
                     {
                         this.updateLblNotice(msg);
-                        no++;
-                        Thread.Sleep(20000);
                     }
+                    no++;
+                    Thread.Sleep(20000);
 
                 }
 
@@ -775,8 +778,8 @@ namespace Ralnetro.ui
                         this.txtLogConsole(SysData.getMsg("f_534") + sendResult);
 
                         // The cell shows the enum's description text, while the entry keeps the
-                        // enum value itself.
-                        row.Cells["sendState"].Value = sendResult ? SendActStateEnum.success.GetDescription() : SendActStateEnum.fail.GetDescription();
+                        // enum value itself. The grid is written on its own thread.
+                        this.Invoke(new Action(() => row.Cells["sendState"].Value = sendResult ? SendActStateEnum.success.GetDescription() : SendActStateEnum.fail.GetDescription()));
                         if (sendFile != null)
                         {
                             sendFile.SendState = sendResult ? SendActStateEnum.success : SendActStateEnum.fail;
@@ -1114,7 +1117,11 @@ namespace Ralnetro.ui
                 do
                 {
                     // Polls the tip text once a second and logs it, until it contains "转码0%",
-                    // before going on.
+                    // before going on; a stop ends the wait and fails the send.
+                    if (!this.send)
+                    {
+                        return false;
+                    }
                     Thread.Sleep(1000);
                     webElement = driver.FindElement(By.CssSelector("div.setting-block-article div div.tip"));
                     this.txtLogConsole(webElement.Text);

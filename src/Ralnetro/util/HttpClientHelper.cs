@@ -12,8 +12,6 @@ namespace Ralnetro.util
 
         public static string getParamFromUrl(string url, string param)
         {
-            url = url == null ? null : Uri.UnescapeDataString(url);
-
             string val = "";
             if (string.IsNullOrEmpty(url))
             {
@@ -21,9 +19,9 @@ namespace Ralnetro.util
             }
 
 
-            // The whole URL is unescaped first, then the text after the first '?' is split on '&'
-            // and '='. Names match case-insensitively and the last match wins, so "a?Id=5&id=7"
-            // with "ID" gives "7".
+            // The text after the first '?' is split on '&' and '=', and each name and value is
+            // unescaped after the split, so an escaped '&', '=' or '?' stays in its value. Names
+            // match case-insensitively and the last match wins, so "a?Id=5&id=7" with "ID" gives "7".
             var token_param = url.Split(new char[] { '?' });
 
            
@@ -38,9 +36,9 @@ namespace Ralnetro.util
                     // returns empty.
                     if (p.Length == 2)
                     {
-                        if (p[0] != null && p[0].ToLower() == param.ToLower())
+                        if (p[0] != null && Uri.UnescapeDataString(p[0]).ToLower() == param.ToLower())
                         {
-                            val = p[1];
+                            val = Uri.UnescapeDataString(p[1]);
                         }
                     }
                 }

@@ -10,6 +10,14 @@ namespace Reptil.ui
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                // The previews' images keep their files open until they are disposed.
+                foreach (System.Windows.Forms.Control item in flowLayoutPanel.Controls)
+                {
+                    ((System.Windows.Forms.PictureBox)item).Image.Dispose();
+                }
+            }
             base.Dispose(disposing);
         }
 

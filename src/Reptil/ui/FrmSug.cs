@@ -108,8 +108,8 @@ namespace Reptil.ui
 
 
 
-                // The form closes after either message; an exception anywhere above is only
-                // logged, and the form then stays open.
+                // The form closes after either message; an exception anywhere above is logged and
+                // shown as a failure, and the form then stays open.
                 lblLog.Text = "";
                 this.Close();
 
@@ -118,6 +118,8 @@ namespace Reptil.ui
             catch (Exception ex)
             {
                 log.Error("提交异常", ex);
+                lblLog.Text = "";
+                MessageBox.Show(this, "对不起，提交失败!", "提示");
             }
 
         }
@@ -176,10 +178,19 @@ namespace Reptil.ui
                         break;
                     }
 
-                    DisplayImagePreview(file); // 添加图片预览到FlowLayoutPanel
+                    try
+                    {
+                        DisplayImagePreview(file); // 添加图片预览到FlowLayoutPanel
+                    }
+                    catch (Exception ex)
+                    {
+                        // A file that isn't an image is left out.
+                        log.Error("图片打开异常", ex);
+                        MessageBox.Show(this, "图片无法打开：" + file, "提示");
+                    }
                 }
             }
-
+            openFileDialog.Dispose();
 
         }
 
@@ -227,6 +238,7 @@ namespace Reptil.ui
         private void RemoveImagePreview(PictureBox pictureBox)
         {
             flowLayoutPanel.Controls.Remove(pictureBox); // 从FlowLayoutPanel中移除PictureBox控件
+            pictureBox.Image.Dispose(); // 释放图片，文件不再被占用
             pictureBox.Dispose(); // 释放PictureBox控件资源
         }
 

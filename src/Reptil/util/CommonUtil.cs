@@ -33,11 +33,10 @@ namespace Reptil.util
             {
                 return asc;
             }
-            // ASCII bytes are read back as UTF-16, so each pair of characters folds into one code
-            // unit, low byte first: "AB" gives bytes 0x41,0x42 and one char 0x4241. Non-ASCII
-            // characters become '?' before the fold.
+            // ASCII bytes are converted to UTF-16, one character for each: "AB" stays "AB".
+            // Non-ASCII characters become '?'.
             byte[] bytes = Encoding.ASCII.GetBytes(asc);
-            return Encoding.Unicode.GetString(bytes);
+            return Encoding.Unicode.GetString(Encoding.Convert(Encoding.ASCII, Encoding.Unicode, bytes));
         }
         public static int GetStringLength(string s)
         {
@@ -384,7 +383,7 @@ namespace Reptil.util
             Encoding ascii = Encoding.ASCII;
             Encoding unicode = Encoding.Unicode;
             byte[] asciiBytes = ascii.GetBytes(asciiString);
-            // Unlike convertAsciiToUncode, this keeps one character per input character: the
+            // Like convertAsciiToUncode, this keeps one character per input character: the
             // result equals the input with non-ASCII characters turned into '?'.
             byte[] unicodeBytes = Encoding.Convert(ascii, unicode, asciiBytes);
             return Encoding.Unicode.GetString(unicodeBytes);
@@ -448,7 +447,8 @@ namespace Reptil.util
             if (str.IndexOf(firstBegin) == -1 || str.IndexOf(lastEnd) == -1) return str;
             string cutStr = str.Substring(str.IndexOf(firstBegin) + firstBegin.Length);
             // Cuts at the last lastEnd after the first firstBegin: "a[b]c]d" with "[" and "]"
-            // gives "b]c". If lastEnd occurs only before firstBegin, Substring throws.
+            // gives "b]c". If lastEnd occurs only before firstBegin, the input comes back whole.
+            if (cutStr.LastIndexOf(lastEnd) == -1) return str;
             cutStr = cutStr.Substring(0, cutStr.LastIndexOf(lastEnd));
 
             return cutStr;
@@ -458,7 +458,9 @@ namespace Reptil.util
         {
             if (str.IndexOf(firstBegin) == -1 || str.IndexOf(firstEnd) == -1) return str;
             string cutStr = str.Substring(str.IndexOf(firstBegin) + firstBegin.Length);
-            // Cuts at the first firstEnd after firstBegin: "a[b]c]d" gives "b".
+            // Cuts at the first firstEnd after firstBegin: "a[b]c]d" gives "b". If firstEnd occurs
+            // only before firstBegin, the input comes back whole.
+            if (cutStr.IndexOf(firstEnd) == -1) return str;
             cutStr = cutStr.Substring(0, cutStr.IndexOf(firstEnd));
             return cutStr;
 
@@ -504,15 +506,15 @@ namespace Reptil.util
         {
             try
             {
-                // The use-end report must succeed before the process exits; if useEnd throws, Exit
-                // is skipped, the error is logged and the application keeps running.
+                // The use-end report is sent before the process exits; if useEnd throws, the error
+                // is logged and the application exits all the same.
                 SysData.centerHttp.useEnd(SysData.useId);
-                Environment.Exit(0);
             }
             catch (Exception ex)
             {
                 log.Error(LatinCharachersNoAccents.NormalizeLatinCharacters(2071372717 ^ 2071378597), ex);
             }
+            Environment.Exit(0);
         }
     }
 }

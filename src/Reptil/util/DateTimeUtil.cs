@@ -1,6 +1,6 @@
 /*
- * Turns Unix seconds into a DateTime. It shifts by eight hours, then converts into a time zone
- * looked up by id.
+ * Turns Unix seconds into a DateTime: the instant is converted into a time zone looked up by id,
+ * so the result doesn't depend on the machine's own zone.
  */
 using System;
 
@@ -11,9 +11,9 @@ namespace Reptil.util
 		public static DateTime getTimeBySecond(long second)
 		{
 			string id = MetaData.p_Reptil("yIVwoGLUfXgc");
-			DateTimeOffset offset = DateTimeOffset.FromUnixTimeSeconds(second).AddHours(8.0);
+			DateTimeOffset offset = DateTimeOffset.FromUnixTimeSeconds(second);
 			TimeZoneInfo destinationTimeZone = TimeZoneInfo.FindSystemTimeZoneById(id);
-			return TimeZoneInfo.ConvertTime(offset.DateTime, destinationTimeZone);
+			return TimeZoneInfo.ConvertTime(offset, destinationTimeZone).DateTime;
 		}
 	}
 }

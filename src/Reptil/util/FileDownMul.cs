@@ -136,17 +136,22 @@ namespace Reptil.util
                 filePathAndName = Path.Combine(file.desFolderPath, fileName);
                 await Task.Run(() =>
                 {
-                    // DeownloadFile catches its own errors and returns false. A false return adds
-                    // to neither counter.
+                    // DeownloadFile catches its own errors and returns false, which counts as a
+                    // failure unless the run was cancelled. The counters are shared by up to
+                    // maxConcurrentDownloads pool threads, hence Interlocked.
                     if (DeownloadFile(file.url, filePathAndName,token))
                     {
-                        report.successNum++;
+                        Interlocked.Increment(ref report.successNum);
+                    }
+                    else if (!token.IsCancellationRequested)
+                    {
+                        Interlocked.Increment(ref report.failNum);
                     }
                 });
             }
             catch (Exception ex)
             {
-                report.failNum++;
+                Interlocked.Increment(ref report.failNum);
                 if (perReport != null)
                 {
                     perReport.BeginInvoke(MetaData.p_Reptil("xwAdLlEsAuFnxx") + file.url + MetaData.p_Reptil("hvAnxWMFtBBsuL") + filePathAndName + MetaData.p_Reptil("PBkXiTLPuqGBeuNa") + ex.Message, null, null);

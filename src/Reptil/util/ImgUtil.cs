@@ -193,8 +193,8 @@ namespace Reptil.util
                     {
                         // Transparent output goes to newFile with its extension changed to .png,
                         // so the written path can differ from newFile; opaque output is JPEG at
-                        // newFile as given. Any failure, including a missing source, is only
-                        // written to the console.
+                        // newFile as given. Any failure, including a missing source, is written to
+                        // the console and thrown on to the caller.
                         using (FileStream fileStream = new FileStream(Path.ChangeExtension(newFile, ".png"), FileMode.Create))
                         {
                             image.Save(fileStream, new PngEncoder() { CompressionLevel = PngCompressionLevel.BestCompression });
@@ -212,6 +212,7 @@ namespace Reptil.util
             catch (Exception e)
             {
                 Console.WriteLine(e.Message);
+                throw;
             }
         }
 
@@ -264,9 +265,10 @@ namespace Reptil.util
         {
             using (MemoryStream ms = new MemoryStream())
             {
-                // The image is re-encoded in its own RawFormat and the stream is rewound to the
-                // start before ImageSharp decodes it into Rgba32 pixels.
-                drawingImage.Save(ms, drawingImage.RawFormat);
+                // The image is re-encoded as PNG, which has an encoder even for a bitmap made in
+                // memory, and the stream is rewound to the start before ImageSharp decodes it into
+                // Rgba32 pixels.
+                drawingImage.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
                 ms.Seek(0, SeekOrigin.Begin);
                 return Image.Load<Rgba32>(ms);
             }
@@ -274,13 +276,12 @@ namespace Reptil.util
 
         public static System.Drawing.Image ConvertToDrawingImage(Image imageSharpImage)
         {
-            using (MemoryStream ms = new MemoryStream())
-            {
-                // PNG is the exchange format, so alpha survives the trip back to System.Drawing.
-                imageSharpImage.SaveAsPng(ms);
-                ms.Seek(0, SeekOrigin.Begin);
-                return System.Drawing.Image.FromStream(ms);
-            }
+            // The stream is left open: the returned image reads from it for as long as it lives.
+            MemoryStream ms = new MemoryStream();
+            // PNG is the exchange format, so alpha survives the trip back to System.Drawing.
+            imageSharpImage.SaveAsPng(ms);
+            ms.Seek(0, SeekOrigin.Begin);
+            return System.Drawing.Image.FromStream(ms);
         }
 
     }
