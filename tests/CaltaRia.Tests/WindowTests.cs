@@ -78,15 +78,11 @@ namespace CaltaRia.Tests
 
                 vendor.SetVersions("[{\"softVer\":\"1.0.0.0\",\"reason\":\"withdrawn for a fault\"}]");
                 string shown = null;
-                // On a pool task as at start, with the framework's check of the window's thread.
-                Control.CheckForIllegalCrossThreadCalls = true;
-                System.Threading.Tasks.Task.Run(() => VendorFixture.Call(frm, "checkUpdate"));
-                Ui.Pump(() => shown != null, form =>
+                Ui.Run(frm, () => VendorFixture.Call(frm, "checkUpdate"), form =>
                 {
                     shown = Ui.MessageText(form);
                     form.Close();
-                }, 30);
-                Control.CheckForIllegalCrossThreadCalls = false;
+                });
                 Assert.Contains("withdrawn for a fault", shown);
             }
         }
