@@ -707,7 +707,7 @@ namespace Ralnetro.ui
                 if (btnSendTouTiaoAct.Text == SysData.getMsg("f_163"))
                 {
                     this.send = false;
-                    return; ;
+                    return;
                 }
                 else if (btnSendTouTiaoAct.Text == SysData.getMsg("f_179"))
                 {
@@ -917,7 +917,7 @@ namespace Ralnetro.ui
         }
 
         //发送文章
-        private bool sendAct(string str)
+        private bool sendAct(string filePath)
         {
             // Article flow: open the article page, load the current account's cookies, wait, fill
             // in the title from the file name, type into the editor, wait, then either stop (draft
@@ -973,9 +973,8 @@ namespace Ralnetro.ui
                     return false;
                 }
 
-                IWebElement textarea = titleInput;
-                string fileNameWithOutExt = Path.GetFileNameWithoutExtension(str);
-                textarea.SendKeys(fileNameWithOutExt);
+                string fileNameWithOutExt = Path.GetFileNameWithoutExtension(filePath);
+                titleInput.SendKeys(fileNameWithOutExt);
 
                 this.txtLogConsole(SysData.getMsg("f_171"));
                 this.txtLogConsole(SysData.getMsg("f_538") + SysData.pgData.txtSetTitleAfter.ToString() + SysData.getMsg("f_172"));
@@ -994,7 +993,7 @@ namespace Ralnetro.ui
 
                 iframe.Click();
                 Thread.Sleep(1000);
-                iframe.SendKeys(File.ReadAllText(str, System.Text.Encoding.Default));
+                iframe.SendKeys(File.ReadAllText(filePath, System.Text.Encoding.Default));
                 this.txtLogConsole(SysData.getMsg("f_541"));
                 this.txtLogConsole(SysData.getMsg("f_643"));
                 Thread.Sleep(2000);
@@ -1048,12 +1047,12 @@ namespace Ralnetro.ui
         /// <summary>
         /// 发送视频文件
         /// </summary>
-        /// <param name="str"></param>
-        private bool sendVideo(string str)
+        /// <param name="filePath"></param>
+        private bool sendVideo(string filePath)
         {
             // Counts the attempts of the finish-click loop below, against the limit
             // `SysData.maxTryNum`.
-            int maxTryNum = 0;
+            int tryNum = 0;
             try
             {
                 this.txtLogConsole(SysData.getMsg("f_175"));
@@ -1086,18 +1085,18 @@ namespace Ralnetro.ui
                 IJavaScriptExecutor js = (IJavaScriptExecutor)driver;
 
                 WebDriverWait wait = new WebDriverWait(this.driver, TimeSpan.FromSeconds(10));
-                IWebElement titleInput = null;
+                IWebElement fileInput = null;
 
                 try
                 {
                     // Selenium uploads a file when its path is typed into a file input, so the
                     // first `<input>` on the page gets the full file path. With no inputs at all,
                     // the send fails.
-                    titleInput = wait.Until(ExpectedConditions.PresenceOfAllElementsLocatedBy(
+                    fileInput = wait.Until(ExpectedConditions.PresenceOfAllElementsLocatedBy(
                             By.XPath("//input"))).FirstOrDefault();
-                    if (titleInput != null)
+                    if (fileInput != null)
                     {
-                        titleInput.SendKeys(str);
+                        fileInput.SendKeys(filePath);
                     }
                     else
                     {
@@ -1133,7 +1132,7 @@ namespace Ralnetro.ui
                 this.txtLogConsole(SysData.getMsg("f_182"));
                 // The title is the file name with every copy of its extension removed:
                 // `C:\v\clip.mp4` becomes `clip`.
-                string fileNameStr = Path.GetFileName(str).Replace(Path.GetExtension(str), "");
+                string fileNameStr = Path.GetFileName(filePath).Replace(Path.GetExtension(filePath), "");
 
                 // Cut to 30 characters, so a 40-character name keeps only its first 30.
                 if (fileNameStr.Length > 30)
@@ -1171,12 +1170,12 @@ namespace Ralnetro.ui
                 
 
                 //点击完成
-                while (SysData.maxTryNum > maxTryNum)
+                while (SysData.maxTryNum > tryNum)
                 {
                     // Each attempt waits 1 s, then first looks for a modal footer link with the
                     // `f_187` text and clicks it. Otherwise it clicks the first primary button and
                     // looks for a warning link with the `f_188` text. Either match ends the loop.
-                    maxTryNum++;
+                    tryNum++;
                     Thread.Sleep(1000);
                     try
                     {
@@ -1210,8 +1209,8 @@ namespace Ralnetro.ui
                     }
                     catch (System.Exception ex)
                     {
-                        // Only a console line is written; after `maxTryNum` attempts the method
-                        // goes on whether or not a finish link was clicked.
+                        // Only a console line is written; after `SysData.maxTryNum` attempts the
+                        // method goes on whether or not a finish link was clicked.
                         System.Console.WriteLine(SysData.getMsg("e_91"));
                     }
                 }
@@ -1282,7 +1281,7 @@ namespace Ralnetro.ui
         }
 
         //发送小视频
-        private bool sendSmallVideo(string str)
+        private bool sendSmallVideo(string filePath)
         {
             try
             {
@@ -1334,7 +1333,7 @@ namespace Ralnetro.ui
 
                 // The file's text is typed into the first text area under `div.ant-input-group`.
                 IWebElement textarea = driver.FindElement(By.CssSelector("div.ant-input-group textarea"));
-                textarea.SendKeys(File.ReadAllText(str, System.Text.Encoding.Default));
+                textarea.SendKeys(File.ReadAllText(filePath, System.Text.Encoding.Default));
                 this.txtLogConsole(SysData.getMsg("f_198"));
 
                 this.txtLogConsole(SysData.getMsg("f_172") + SysData.pgData.txtSetContentAfter.ToString() + SysData.getMsg("f_184"));
@@ -1408,7 +1407,7 @@ namespace Ralnetro.ui
                     if (dgUser.CurrentCell != null)
                     {
                         string userId = dgUser.Rows[dgUser.CurrentCell.RowIndex].Cells["CodeKeyCol"].Value.ToString();
-                        user= SysData.pgData.logUsers.Find(it => it.UserId == userId); ;
+                        user = SysData.pgData.logUsers.Find(it => it.UserId == userId);
                     }
                     else
                     {
