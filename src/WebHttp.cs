@@ -120,8 +120,8 @@ public class WebHttp
                     // Each file goes to upImgUrl as a multipart POST; a failure marks only this
                     // image unsuccessful, leaves its jsonResult unchanged and lets the loop go on
                     // to the next image.
-                    byte[] reccc = client.UploadFile(upImgUrl, "POST", img.imageLocalPath);
-                    img.jsonResult = Encoding.UTF8.GetString(reccc);
+                    byte[] response = client.UploadFile(upImgUrl, "POST", img.imageLocalPath);
+                    img.jsonResult = Encoding.UTF8.GetString(response);
                     img.success = true;
                 }
                 catch (Exception)

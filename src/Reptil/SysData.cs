@@ -16,7 +16,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using System.Linq.Expressions;
 
 namespace Reptil
 {
@@ -208,17 +207,17 @@ namespace Reptil
 		{
 			try
 			{
-				string text = Application.StartupPath + MetaData.p_Reptil("jWaVDVAttR");
+				string pgDataPath = Application.StartupPath + MetaData.p_Reptil("jWaVDVAttR");
 				string value = "";
-				if (File.Exists(text))
+				if (File.Exists(pgDataPath))
 				{
-					value = File.ReadAllText(text);
+					value = File.ReadAllText(pgDataPath);
 				}
 				DownPic.PgData pgData = JsonConvert.DeserializeObject<DownPic.PgData>(value);
 				if (pgData == null)
 				{
 					pgData = new DownPic.PgData();
-					File.WriteAllText(text, JsonConvert.SerializeObject(pgData));
+					File.WriteAllText(pgDataPath, JsonConvert.SerializeObject(pgData));
 				}
 				SysData.pgData = pgData;
 			}

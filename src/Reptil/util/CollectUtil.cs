@@ -12,9 +12,9 @@ namespace Reptil.util
         /// <summary> 方法功能:实现对象的深拷贝 
         /// </summary> 参数:List<T>原对象 
         /// <returns>克隆对象</returns>
-        public static List<T> Clone<T>(object List)
+        public static List<T> Clone<T>(object list)
         {
-            string json = JsonConvert.SerializeObject(List);
+            string json = JsonConvert.SerializeObject(list);
             return JsonConvert.DeserializeObject<List<T>>(json);
         }
     }

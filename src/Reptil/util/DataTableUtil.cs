@@ -28,12 +28,12 @@ namespace Reptil.util
 				}
 				foreach (T item in collection)
 				{
-					object[] array = new object[dataTable.Columns.Count];
+					object[] values = new object[dataTable.Columns.Count];
 					for (int j = 0; j < properties.Count; j++)
 					{
-						array[j] = properties[j].GetValue(item);
+						values[j] = properties[j].GetValue(item);
 					}
-					dataTable.Rows.Add(array);
+					dataTable.Rows.Add(values);
 				}
 			}
 			return dataTable;

@@ -186,15 +186,15 @@ namespace Reptil.util
                 webRequest.UserAgent = MetaData.p_Reptil("jFPoHtFXY");
 
                 readStream = webRequest.GetResponse().GetResponseStream();
-                byte[] Buffer = new byte[8192];
+                byte[] buffer = new byte[8192];
 
-                int length = readStream.Read(Buffer, 0, 8192);
+                int length = readStream.Read(buffer, 0, 8192);
 
                 // 检查是否已请求取消下载
                 while (length > 0 && !token.IsCancellationRequested)
                 {
-                    writeStream.Write(Buffer, 0, length);
-                    length = readStream.Read(Buffer, 0, 8192);
+                    writeStream.Write(buffer, 0, length);
+                    length = readStream.Read(buffer, 0, 8192);
                 }
                 result = true;
             }

@@ -218,11 +218,11 @@ namespace Reptil.util
             {              
                 // Only a job is queued here; creating the folder and downloading happen outside
                 // this method.
-                DownFileEnty t = new DownFileEnty();
-                t.desFolderPath = folderPath;
-                t.fileName = fileName;    
-                t.url = imgUrl;
-                SysData.queueDownFile.Enqueue(t);
+                DownFileEnty downFile = new DownFileEnty();
+                downFile.desFolderPath = folderPath;
+                downFile.fileName = fileName;    
+                downFile.url = imgUrl;
+                SysData.queueDownFile.Enqueue(downFile);
             }
             catch (Exception e)
             {
@@ -236,11 +236,11 @@ namespace Reptil.util
             {
                 
                 url = processHttpsUrl(url);
-                DownFileEnty t = new DownFileEnty();
-                t.desFolderPath = folderPath;
-                t.fileName = fileName;
-                t.url = url;
-                SysData.queueDownFile.Enqueue(t);
+                DownFileEnty downFile = new DownFileEnty();
+                downFile.desFolderPath = folderPath;
+                downFile.fileName = fileName;
+                downFile.url = url;
+                SysData.queueDownFile.Enqueue(downFile);
             }
             catch (Exception e)
             {
@@ -273,8 +273,8 @@ namespace Reptil.util
 
             // Invalid characters are removed, not replaced: "a:b?.txt" becomes "ab.txt". Null or
             // empty input is returned unchanged.
-            foreach (var t in Path.GetInvalidFileNameChars()) { 
-                fileName = fileName.Replace(t.ToString(), "");
+            foreach (var invalidChar in Path.GetInvalidFileNameChars()) { 
+                fileName = fileName.Replace(invalidChar.ToString(), "");
             }
 
             return fileName;
