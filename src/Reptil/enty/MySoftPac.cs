@@ -1,6 +1,6 @@
 /*
- * Software package record with version, status, description and files, where allowUp (0 or 1) says
- * whether uploading is allowed, with reason alongside.
+ * Software package record with version, status, description and files. allowUp says what the
+ * update check does: 1 offers the update, 2 only logs, 3 shows reason.
  */
 using System.Collections.Generic;
 
